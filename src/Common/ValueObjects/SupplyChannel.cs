@@ -1,0 +1,13 @@
+using Shared.Common.Entities;
+
+namespace Shared.Common.ValueObjects
+{
+    public sealed record SupplyChannel
+    {
+        public IReadOnlySet<int> Tracks { get; init; } = new HashSet<int>();
+        public IReadOnlySet<int> Lanes { get; init; } = new HashSet<int>();
+
+        public EggProductionSystem EggProductionSystem { get; }
+        public DateTime LayDate { get; }
+    }
+}

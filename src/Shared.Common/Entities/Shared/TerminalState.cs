@@ -1,0 +1,39 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Text.Json;
+
+namespace Shared.Common.Entities;
+
+public class TerminalState : BaseDbEntity
+{
+    public Guid? TerminalId { get; set; }
+    public Guid? TerminalScreenId { get; set; }
+    public string State { get; set; }
+
+    #region Navigations
+
+    public Terminal Terminal { get; set; }
+    public TerminalScreen TerminalScreen { get; set; }
+
+    #endregion
+
+    #region Helpers
+
+    public T GetState<T>() where T : class, new()
+    {
+        if (string.IsNullOrWhiteSpace(State)) return new T();
+
+        try
+        {
+            return JsonSerializer.Deserialize<T>(State) ?? new T();
+        }
+        catch
+        {
+            return new T();
+        }
+    }
+
+    public void SetState<T>(T typedState) => State = JsonSerializer.Serialize(typedState);
+
+    #endregion
+}

@@ -1,0 +1,10 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+
+namespace Shared.Common;
+
+public class SelectableItem<T>(T item, bool isSelected = false) : ObservableObject
+{
+    [ObservableProperty] private bool isSelected = isSelected;
+
+    public T Item { get; } = item;
+}

@@ -1,0 +1,198 @@
+using Shared.Interfaces;
+
+namespace Shared.Util;
+
+public static class DocumentUtil
+{
+    public static string[] DocumentIncludes { get; } =
+    [
+        nameof(Document.Customer),
+        nameof(Document.Supplier),
+        nameof(Document.OriginWarehouse),
+        nameof(Document.DestinationWarehouse),
+        nameof(Document.DocumentType),
+        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}",
+        nameof(Document.DocumentStatus)
+    ];
+
+    public static string[] DocumentECIncludes { get; } =
+    [
+        nameof(Document.Customer),
+        nameof(Document.CreatedUser),
+        nameof(Document.DocumentStatus),
+        nameof(Document.DocumentDetail),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+    ];
+
+    public static string[] DocumentRFIncludes { get; } =
+    [
+        nameof(Document.Customer),
+        nameof(Document.CreatedUser),
+        nameof(Document.DocumentStatus),
+        nameof(Document.DocumentDetail),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}",
+        nameof(Document.CarrierType),
+        nameof(Document.DestinationWarehouse)
+    ];
+
+    public static string[] DocumentEXIncludes { get; } =
+    [
+        nameof(Document.Warehouse),
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentType),
+        nameof(Document.CreatedUser),
+        nameof(Document.DocumentStatus),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+    ];
+
+    public static string[] DocumentOPIncludes { get; } =
+    [
+        nameof(Document.DocumentType),
+        nameof(Document.CreatedUser),
+        nameof(Document.OperationType),
+        nameof(Document.DocumentStatus),
+        nameof(Document.DestinationWarehouse),
+        nameof(Document.OriginWarehouse),
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+    ];
+
+    public static string[] DocumentLPIncludes { get; } =
+    [
+        nameof(Document.DocumentType),
+        nameof(Document.CreatedUser),
+        nameof(Document.OperationType),
+        nameof(Document.DocumentStatus),
+
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+    ];
+
+    public static string[] DocumentRMIncludes { get; } =
+    [
+        nameof(Document.CreatedUser),
+        nameof(Document.DocumentType),
+        nameof(Document.DocumentStatus),
+        nameof(Document.OriginWarehouse),
+        nameof(Document.DestinationWarehouse),
+
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+    ];
+
+    public static string[] DocumentMSIncludes { get; } =
+    [
+        nameof(Document.DocumentType),
+        nameof(Document.CreatedUser),
+        nameof(Document.DocumentStatus)
+    ];
+
+    public static string[] DocumentGRIncludes { get; } =
+    [
+        nameof(Document.ProductionBatch),
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.Warehouse),
+        nameof(Document.DocumentType),
+        nameof(Document.CreatedUser),
+        nameof(Document.DocumentStatus)
+    ];
+    
+    public static string[] DocumentGTIncludes { get; } =
+    [
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.OriginWarehouse),
+        nameof(Document.Warehouse),
+        nameof(Document.DocumentType),
+        nameof(Document.CreatedUser),
+        nameof(Document.DocumentStatus)
+    ];
+
+    public static async Task<List<Document>> GetPromisedDocumentsAsync(DateTime minPromisedDeliveryDate, IDocumentService documentService, EggProductionSystem eggProductionSystem)
+    {
+        string[] documentEcIncludes =
+        [
+            nameof(Document.Customer),
+            nameof(Document.DocumentLines),
+            nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
+            nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.ProductType)}",
+            nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM)
+        ];
+
+        DocumentFilter filter = new()
+        {
+            DocumentTypeId = DocumentType.ECId,
+            DocumentStatusIds = [DocumentStatus.ConfirmedId],
+            MinPromisedDeliveryDate = minPromisedDeliveryDate
+        };
+
+        List<Document> ecDocuments = await documentService.GetAllAsync(filter, documentEcIncludes);
+
+        DocumentFilter exFilter = new()
+        {
+            DocumentTypeId = DocumentType.EXId,
+            DocumentStatusIds = [DocumentStatus.FinishedId]
+        };
+
+        List<Document> exDocuments = await documentService.GetAllAsync(exFilter, documentEcIncludes);
+        
+        var lines = ecDocuments
+            .SelectMany(d => d.DocumentLines.Select(l => new { Document = d, Line = l }))
+            .Where(x => eggProductionSystem == 
+                       (x.Line.Product.ProductType.Code == ProductTypeCode.EG
+                           ? EggProductionSystem.Type1Egg
+                           : EggProductionSystem.Type2Egg))
+            .ToList();
+
+        var lineIds = lines.Select(x => x.Line.Id).ToList();
+
+        var exLines = exDocuments
+            .SelectMany(d => d.DocumentLines.Select(l => new { Document = d, Line = l }))
+            .Where(x => lineIds.Contains(x.Line.DocumentECLineId!.Value))
+            .ToList();
+
+        foreach (var x in lines)
+        {
+            var match = exLines.FirstOrDefault(y => y.Line.DocumentECLineId == x.Line.Id);
+            if (match != null)
+            {
+                x.Line.Quantity -= match.Line.Quantity;
+            }
+        }
+
+        lines = lines.Where(x => x.Line.Quantity > 0).ToList();
+
+        return
+        [
+            ..lines.GroupBy(x => x.Document.Id)
+                .Select(g => g.First().Document)
+                .Where(x => x.WarehouseId == null)
+        ];
+    }
+
+}

@@ -1,0 +1,12 @@
+using Shared.Common.Filters;
+
+namespace Shared.Util;
+
+public static class ProductionBatchUtil
+{
+    public static string[] Includes { get; } =
+    [
+        nameof(ProductionBatch.Auditor),
+        nameof(ProductionBatch.Supplier),
+    ];
+}

@@ -1,0 +1,9 @@
+namespace Shared.Util;
+
+public static class SupplierUtil
+{
+    public static string[] Includes { get; } =
+    [
+        nameof(Supplier.SupplierType),
+    ];
+}

@@ -1,0 +1,8 @@
+using Shared.Common.Entities;
+
+namespace Shared.Common.Filters;
+
+public class CarrierFilter : BaseEntityFilter
+{
+    public bool? Active { get; set; }
+}

@@ -1,0 +1,19 @@
+using Shared.Common.Entities;
+
+namespace Shared.Common.Filters;
+
+public class DocumentFilter : BaseEntityFilter
+{
+    public List<Guid> Ids { get; set; } = [];
+    public Guid? DocumentTypeId { get; set; }
+    public List<Guid> DocumentStatusIds { get; set; } = [];
+    public Guid? SeriesId { get; set; }
+    public Guid? OriginLocationId { get; set; }
+    public Guid? DestinationLocationId { get; set; }
+    public Guid? SupplierId { get; set; }
+    public Guid? CustomerId { get; set; }
+    public DateTime? Date { get; set; }
+    public DateTime? MaxDate { get; set; }
+    public DateTime? MinPromisedDeliveryDate { get; set; }
+    public List<Guid> OriginDocumentIds { get; set; } = [];
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using Shared.Common.Entities;
+
+namespace Shared.Common.Models;
+
+public partial class SupplierModel : BaseEntityModel<Supplier, SupplierModel>, IFactory<Supplier, SupplierModel>
+{
+    private readonly ObservableCollection<SupplierProductType> _supplierProductTypes;
+    public SupplierModel(Supplier supplier) : base(supplier)
+    {
+        _supplierLayingHouses = new ObservableCollection<SupplierLayingHouseModel>();
+        _supplierProductTypes = new ObservableCollection<SupplierProductType>();
+
+        supplier.SupplierLayingHouses ??= new List<SupplierLayingHouse>();
+        SyncCollection(supplier.SupplierLayingHouses, SupplierLayingHouses, null, null);
+
+
+        SupplierProductTypes.Clear();
+        foreach (var category in _entity.SupplierProductTypes ?? new List<SupplierProductType>())
+        {
+            SupplierProductTypes.Add(category);
+        }
+
+        SupplierProductTypes.CollectionChanged += SupplierProductTypes_CollectionChanged;
+    }
+
+    private void SupplierProductTypes_CollectionChanged(object? sender, NotifyCollectionChangedEventArgs e)
+    {
+        if (_entity.SupplierProductTypes == null)
+        {
+            _entity.SupplierProductTypes = new List<SupplierProductType>();
+        }
+
+        if (e.NewItems != null)
+        {
+            foreach (SupplierProductType category in e.NewItems)
+            {
+                _entity.SupplierProductTypes.Add(category);
+            }
+        }
+
+        if (e.OldItems != null)
+        {
+            foreach (SupplierProductType category in e.OldItems)
+            {
+                _entity.SupplierProductTypes.Remove(category);
+            }
+        }
+    }
+
+
+    public Guid? Id { get; }
+    public string Code { get; set; }
+    public string VatNumber { get; set; }
+    public string Name { get; set; }
+    public string Address { get; set; }
+    public string Address2 { get; set; }
+    public string City { get; set; }
+    public string PostalCode { get; set; }
+    public Guid? CountryId { get; }
+    public string Phone { get; set; }
+    public string Mobile { get; set; }
+    public string Email { get; set; }
+    public string CAE { get; set; }
+    public bool Active { get; set; }
+
+    public Country Country { get; set; }
+
+    public ObservableCollection<SupplierProductType> SupplierProductTypes => _supplierProductTypes;
+}
