@@ -1,6 +1,3 @@
-using Data.Utils;
-using Shared.Common.Utils;
-
 namespace Shared.Common.Filters;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using Data.Entities.Enums;
-using Shared.Common.Utils;
 
 namespace Shared.Common.Filters;
 

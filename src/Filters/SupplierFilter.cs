@@ -1,5 +1,3 @@
-using Shared.Common.Utils;
-
 namespace Shared.Common.Filters;
 
 /// <summary>

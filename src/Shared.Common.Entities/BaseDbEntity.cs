@@ -5,6 +5,8 @@ namespace Shared.Common.Entities;
 /// </summary>
 public abstract class BaseDbEntity : BaseEntity
 {        
+    public const int MaxLengthCode = 50, MaxLengthName = 100, MaxLengthEmail = 254, MaxLengthNotes = 500;
+
         /// <summary>
         /// Gets or sets the unique identifier for the entity in the database.
         /// </summary>

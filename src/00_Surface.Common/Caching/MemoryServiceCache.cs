@@ -20,6 +20,11 @@ public sealed partial class MemoryServiceCache : IServiceCache, IDisposable
   // herd doesn't run the factory N times when a value expires or is missing
   private readonly ConcurrentDictionary<string, SemaphoreSlim> _gates = new();
 
+  public MemoryServiceCache(IMemoryCache cache)
+  {
+    _cache = cache;
+  }
+
   public bool TryGet<T>(string key, out T value)
   {
     return _cache.TryGetValue(key, out value);
@@ -76,5 +81,14 @@ public sealed partial class MemoryServiceCache : IServiceCache, IDisposable
   public string BuildCacheKey<TScope>(string operation, string[]? includes = null, bool includeDeleted = false)
   {
     return BuildCacheKey(typeof(TScope).Name, operation, includes, includeDeleted);
+  }
+
+  /// <summary>
+  /// Joins scope, operation, the includes sorted ordinally and the deleted flag, so that include order does not change the key.
+  /// </summary>
+  public static string BuildCacheKey(string scope, string operation, string[]? includes, bool includeDeleted)
+  {
+    var sortedIncludes = (includes ?? []).Order(StringComparer.Ordinal);
+    return $"{scope}:{operation}:{string.Join(",", sortedIncludes)}:{includeDeleted}";
   }
 }

@@ -4,7 +4,7 @@ namespace Shared.Common.Validators
 {
     public class BomValidator
     {
-        private readonly BomLineValidator _bomLineValidator;
+        private readonly BomLineValidator _bomLineValidator = new();
 
         public ValidationResult Validate(BOM bom)
         {

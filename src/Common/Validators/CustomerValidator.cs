@@ -4,7 +4,7 @@ namespace Shared.Common.Validators
 {
     public class CustomerValidator
     {
-        private readonly CustomerAddressValidator _customerAddressValidator;
+        private readonly CustomerAddressValidator _customerAddressValidator = new();
 
         public ValidationResult Validate(Customer customer)
         {

@@ -4,7 +4,7 @@ namespace Shared.Common.Validators
 {
     public class DocumentLineValidator
     {
-        private readonly DocumentLineAllocationValidator _documentLineAllocationValidator;
+        private readonly DocumentLineAllocationValidator _documentLineAllocationValidator = new();
 
         public ValidationResult Validate(DocumentLine documentLine, DocumentType documentType, DocumentStatus documentStatus)
         {

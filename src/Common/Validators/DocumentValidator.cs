@@ -4,8 +4,8 @@ namespace Shared.Common.Validators
 {
     public class DocumentValidator
     {
-        private readonly DocumentLineValidator _documentLineValidator;
-        private readonly PackagingMaterialAllocationValidator _packagingMaterialAllocationValidator;
+        private readonly DocumentLineValidator _documentLineValidator = new();
+        private readonly PackagingMaterialAllocationValidator _packagingMaterialAllocationValidator = new();
 
         public ValidationResult ValidateLines(Document document)
         {
@@ -24,7 +24,7 @@ namespace Shared.Common.Validators
 
             if (document.DocumentStatus.Code == "finished")
                 if ((new[] { "RF", "EC" }).Contains(document.DocumentType.Code) == false) // Documentos que não libertam armazém
-                    if ((document.DocumentLines ?? new List<DocumentLine>()).SelectMany(x => x.DocumentLineAllocations).Sum(x => x.Qty) == 0)
+                    if ((document.DocumentLines ?? new List<DocumentLine>()).SelectMany(x => x.DocumentLineAllocations ?? new List<DocumentLineAllocation>()).Sum(x => x.Quantity) == 0)
                         return ValidationResult.Fail("Para fechar o documento tem que haver algo a movimentar");
 
             return ValidationResult.Success();

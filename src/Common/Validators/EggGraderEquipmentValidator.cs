@@ -4,7 +4,7 @@ namespace Shared.Common.Validators
 {
     public class EggGraderEquipmentValidator
     {
-        private readonly EggGraderEquipmentConsumableValidator _eggGraderEquipmentConsumableValidator;
+        private readonly EggGraderEquipmentConsumableValidator _eggGraderEquipmentConsumableValidator = new();
 
         public ValidationResult Validate(EggGraderEquipment eggGraderEquipment)
         {

@@ -1,10 +1,11 @@
 using Shared.Common.Entities;
+using Shared.Util;
 
 namespace Shared.Common.Validators
 {
     public partial class EggGraderValidator
     {
-        private readonly EggGraderEquipmentValidator _eggGraderEquipmentValidator;
+        private readonly EggGraderEquipmentValidator _eggGraderEquipmentValidator = new();
 
         public ValidationResult Validate(EggGrader eggGrader)
         {
@@ -36,6 +37,18 @@ namespace Shared.Common.Validators
             }
 
             return ValidationResult.Success();
+        }
+
+        /// <summary>
+        /// Every item of the mapping is T&lt;n&gt;-G&lt;m&gt;, with n a track group (two tracks each) and m a lane group of the grader.
+        /// </summary>
+        public static bool IsValidTrackGroupLaneMappings(EggGrader eggGrader)
+        {
+            var trackGroupLaneMappings = EggGraderUtil.ParseTrackGroupLaneMappings(eggGrader.TrackGroupLaneMappingStr);
+
+            return trackGroupLaneMappings is { Count: > 0 }
+                && trackGroupLaneMappings.All(x => x.Key >= 1 && x.Key <= (eggGrader.NumTracks + 1) / 2
+                    && x.Value.All(laneGroup => laneGroup >= 1 && laneGroup <= eggGrader.NumLanes));
         }
     }
 }

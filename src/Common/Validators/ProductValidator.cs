@@ -4,8 +4,8 @@ namespace Shared.Common.Validators
 {
     public class ProductValidator
     {
-        private readonly ProductPackagingValidator _productPackagingValidator;
-        private readonly ProductSupplierValidator _productSupplierValidator;
+        private readonly ProductPackagingValidator _productPackagingValidator = new();
+        private readonly ProductSupplierValidator _productSupplierValidator = new();
 
         public ValidationResult Validate(Product product)
         {

@@ -4,7 +4,7 @@ namespace Shared.Common.Validators
 {
     public class ProductionRunProductValidator
     {
-        private readonly ProductionRunProductBatchValidator _productionRunProductBatchValidator;
+        private readonly ProductionRunProductBatchValidator _productionRunProductBatchValidator = new();
 
         public ValidationResult Validate(ProductionRunProduct productionRunProduct)
         {

@@ -4,7 +4,7 @@ namespace Shared.Common.Validators
 {
     public class ProductionRunSupplyValidator
     {
-        private readonly ProductionRunSupplyBatchValidator _productionRunSupplyBatchValidator;
+        private readonly ProductionRunSupplyBatchValidator _productionRunSupplyBatchValidator = new();
 
         public ValidationResult Validate(ProductionRunSupply productionRunSupply)
         {

@@ -4,9 +4,9 @@ namespace Shared.Common.Validators
 {
     public class ProductionRunValidator
     {
-        private readonly ProductionBatchValidator _productionBatchValidator;
-        private readonly ProductionRunSupplyValidator _productionRunSupplyValidator;
-        private readonly ProductionRunProductValidator _productionRunProductValidator;
+        private readonly ProductionBatchValidator _productionBatchValidator = new();
+        private readonly ProductionRunSupplyValidator _productionRunSupplyValidator = new();
+        private readonly ProductionRunProductValidator _productionRunProductValidator = new();
 
         public ValidationResult Validate(ProductionRun productionRun)
         {

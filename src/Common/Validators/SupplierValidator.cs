@@ -4,7 +4,7 @@ namespace Shared.Common.Validators
 {
     public class SupplierValidator
     {
-        EggProducerCodeValidator _eggProducerCodeValidator;
+        EggProducerCodeValidator _eggProducerCodeValidator = new();
 
         public ValidationResult Validate(Supplier supplier)
         {

@@ -1,4 +1,3 @@
-using Shared.Common.Entities.Interfaces;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

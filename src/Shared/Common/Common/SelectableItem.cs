@@ -2,7 +2,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace Shared.Common;
 
-public class SelectableItem<T>(T item, bool isSelected = false) : ObservableObject
+public partial class SelectableItem<T>(T item, bool isSelected = false) : ObservableObject
 {
     [ObservableProperty] private bool isSelected = isSelected;
 

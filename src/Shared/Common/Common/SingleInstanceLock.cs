@@ -10,6 +10,21 @@ public sealed partial class SingleInstanceLock : IDisposable
 
     public bool HasOwnership { get; }
 
+    public SingleInstanceLock(string name)
+    {
+        _mutex = new Mutex(true, ComputeHash(name), out var createdNew);
+        _existed = !createdNew;
+        HasOwnership = createdNew;
+    }
+
+    public void Dispose()
+    {
+        if (HasOwnership)
+            _mutex.ReleaseMutex();
+
+        _mutex.Dispose();
+    }
+
     private static string ComputeHash(string input)
     {
         using SHA256 sha256 = SHA256.Create();

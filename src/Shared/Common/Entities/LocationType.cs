@@ -1,5 +1,3 @@
-using Shared.Common.Constants;
-
 namespace Shared.Common.Entities;
 
 public class LocationType

@@ -1,6 +1,5 @@
 using Data.Entities.Enums;
 using Shared.Common.Interfaces;
-using Shared.Common.Utilities;
 
 namespace Shared.Common.Entities;
 

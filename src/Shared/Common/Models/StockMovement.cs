@@ -52,6 +52,6 @@ public class StockMovement
     public Location FromLocation => CounterpartLocation ?? Location;
     public Location ToLocation => Location ?? CounterpartLocation;
 
-    public Customer Customer => FromLocation.Customer!;
-    public Supplier Supplier => ToLocation.Supplier!;
+    public Customer Customer => Document.Customer!;
+    public Supplier Supplier => Document.Supplier!;
 }

@@ -8,128 +8,115 @@ public static class DocumentUtil
     [
         nameof(Document.Customer),
         nameof(Document.Supplier),
-        nameof(Document.OriginWarehouse),
-        nameof(Document.DestinationWarehouse),
+        nameof(Document.OriginLocation),
+        nameof(Document.DestinationLocation),
         nameof(Document.DocumentType),
-        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}",
+        $"{nameof(Document.DocumentStatusChanges)}.{nameof(DocumentStatusChange.NewDocumentStatus)}",
         nameof(Document.DocumentStatus)
     ];
 
     public static string[] DocumentECIncludes { get; } =
     [
         nameof(Document.Customer),
-        nameof(Document.CreatedUser),
         nameof(Document.DocumentStatus),
-        nameof(Document.DocumentDetail),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
-        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
+        $"{nameof(Document.DocumentStatusChanges)}.{nameof(DocumentStatusChange.NewDocumentStatus)}"
     ];
 
     public static string[] DocumentRFIncludes { get; } =
     [
         nameof(Document.Customer),
-        nameof(Document.CreatedUser),
         nameof(Document.DocumentStatus),
-        nameof(Document.DocumentDetail),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
-        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}",
-        nameof(Document.CarrierType),
-        nameof(Document.DestinationWarehouse)
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
+        $"{nameof(Document.DocumentStatusChanges)}.{nameof(DocumentStatusChange.NewDocumentStatus)}",
+        nameof(Document.Carrier),
+        nameof(Document.DestinationLocation)
     ];
 
     public static string[] DocumentEXIncludes { get; } =
     [
-        nameof(Document.Warehouse),
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.OriginLocation),
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentType),
-        nameof(Document.CreatedUser),
         nameof(Document.DocumentStatus),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+        $"{nameof(Document.DocumentStatusChanges)}.{nameof(DocumentStatusChange.NewDocumentStatus)}"
     ];
 
     public static string[] DocumentOPIncludes { get; } =
     [
         nameof(Document.DocumentType),
-        nameof(Document.CreatedUser),
-        nameof(Document.OperationType),
         nameof(Document.DocumentStatus),
-        nameof(Document.DestinationWarehouse),
-        nameof(Document.OriginWarehouse),
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DestinationLocation),
+        nameof(Document.OriginLocation),
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+        $"{nameof(Document.DocumentStatusChanges)}.{nameof(DocumentStatusChange.NewDocumentStatus)}"
     ];
 
     public static string[] DocumentLPIncludes { get; } =
     [
         nameof(Document.DocumentType),
-        nameof(Document.CreatedUser),
-        nameof(Document.OperationType),
         nameof(Document.DocumentStatus),
 
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+        $"{nameof(Document.DocumentStatusChanges)}.{nameof(DocumentStatusChange.NewDocumentStatus)}"
     ];
 
     public static string[] DocumentRMIncludes { get; } =
     [
-        nameof(Document.CreatedUser),
         nameof(Document.DocumentType),
         nameof(Document.DocumentStatus),
-        nameof(Document.OriginWarehouse),
-        nameof(Document.DestinationWarehouse),
+        nameof(Document.OriginLocation),
+        nameof(Document.DestinationLocation),
 
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        $"{nameof(Document.DocumentStatusHistories)}.{nameof(DocumentStatusHistory.DocumentStatus)}"
+        $"{nameof(Document.DocumentStatusChanges)}.{nameof(DocumentStatusChange.NewDocumentStatus)}"
     ];
 
     public static string[] DocumentMSIncludes { get; } =
     [
         nameof(Document.DocumentType),
-        nameof(Document.CreatedUser),
         nameof(Document.DocumentStatus)
     ];
 
     public static string[] DocumentGRIncludes { get; } =
     [
         nameof(Document.ProductionBatch),
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
-        nameof(Document.Warehouse),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
+        nameof(Document.DestinationLocation),
         nameof(Document.DocumentType),
-        nameof(Document.CreatedUser),
         nameof(Document.DocumentStatus)
     ];
     
     public static string[] DocumentGTIncludes { get; } =
     [
-        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpec)}",
+        nameof(Document.DocumentLines) + "." + $"{nameof(DocumentLine.Product)}.{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Product),
         nameof(Document.DocumentLines) + "." + nameof(DocumentLine.UOM),
-        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.Packaging),
-        nameof(Document.OriginWarehouse),
-        nameof(Document.Warehouse),
+        nameof(Document.DocumentLines) + "." + nameof(DocumentLine.ProductPackaging),
+        nameof(Document.OriginLocation),
+        nameof(Document.DestinationLocation),
         nameof(Document.DocumentType),
-        nameof(Document.CreatedUser),
         nameof(Document.DocumentStatus)
     ];
 
@@ -163,22 +150,19 @@ public static class DocumentUtil
         
         var lines = ecDocuments
             .SelectMany(d => d.DocumentLines.Select(l => new { Document = d, Line = l }))
-            .Where(x => eggProductionSystem == 
-                       (x.Line.Product.ProductType.Code == ProductTypeCode.EG
-                           ? EggProductionSystem.Type1Egg
-                           : EggProductionSystem.Type2Egg))
+            .Where(x => x.Line.Product.EggProductionSystemId == eggProductionSystem.Id)
             .ToList();
 
         var lineIds = lines.Select(x => x.Line.Id).ToList();
 
         var exLines = exDocuments
             .SelectMany(d => d.DocumentLines.Select(l => new { Document = d, Line = l }))
-            .Where(x => lineIds.Contains(x.Line.DocumentECLineId!.Value))
+            .Where(x => lineIds.Contains(x.Line.OriginDocumentLineId))
             .ToList();
 
         foreach (var x in lines)
         {
-            var match = exLines.FirstOrDefault(y => y.Line.DocumentECLineId == x.Line.Id);
+            var match = exLines.FirstOrDefault(y => y.Line.OriginDocumentLineId == x.Line.Id);
             if (match != null)
             {
                 x.Line.Quantity -= match.Line.Quantity;
@@ -191,7 +175,7 @@ public static class DocumentUtil
         [
             ..lines.GroupBy(x => x.Document.Id)
                 .Select(g => g.First().Document)
-                .Where(x => x.WarehouseId == null)
+                .Where(x => x.OriginLocationId == null)
         ];
     }
 

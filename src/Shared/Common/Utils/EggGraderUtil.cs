@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Shared.Util;
 
@@ -6,11 +7,7 @@ public static class EggGraderUtil
 {
     public static string[] EditIncludes { get; } =
     [
-        nameof(EggGrader.Supplier),
-        nameof(EggGrader.EggGradingRange),
-        nameof(EggGrader.EggGraderGradeMappings) + "." + nameof(EggGraderGradeMapping.Grade),
-        nameof(EggGrader.EggGraderLaneMappings) + "." + nameof(EggGraderLaneMapping.Grades),
-        nameof(EggGrader.EggGraderLaneMappings) + "." + nameof(EggGraderLaneMapping.EggGraderLaneMappingLanes)
+        nameof(EggGrader.EggGraderProductMappings) + "." + nameof(EggGraderProductMapping.Product)
     ];
 
     public static Dictionary<int, List<int>> GetTrackLaneMappings(int numTracks, Dictionary<int, List<int>> trackGroupLaneMappings)
@@ -25,6 +22,31 @@ public static class EggGraderUtil
         }
 
         return trackLaneMappings;
+    }
+
+    /// <summary>
+    /// Parses <c>T&lt;trackGroup&gt;-G&lt;laneGroup&gt;</c> items joined by <c>|</c> (e.g. <c>T1-G1|T2-G1|T3-G2</c>)
+    /// into track group -> lane groups. Empty for an empty string; null when an item is malformed.
+    /// </summary>
+    public static Dictionary<int, List<int>>? ParseTrackGroupLaneMappings(string? trackGroupLaneMappingStr)
+    {
+        var trackGroupLaneMappings = new Dictionary<int, List<int>>();
+        if (string.IsNullOrWhiteSpace(trackGroupLaneMappingStr))
+            return trackGroupLaneMappings;
+
+        foreach (var item in trackGroupLaneMappingStr.Split('|', StringSplitOptions.TrimEntries))
+        {
+            var match = Regex.Match(item, @"^T(\d+)-G(\d+)$");
+            if (!match.Success)
+                return null;
+
+            var trackGroup = int.Parse(match.Groups[1].Value);
+            if (!trackGroupLaneMappings.TryGetValue(trackGroup, out var laneGroups))
+                trackGroupLaneMappings[trackGroup] = laneGroups = [];
+            laneGroups.Add(int.Parse(match.Groups[2].Value));
+        }
+
+        return trackGroupLaneMappings;
     }
 
     private static IEnumerable<int> ZoneNumberSequence(int zone, int numTracks)

@@ -6,7 +6,5 @@ public static class ProductionBatchUtil
 {
     public static string[] Includes { get; } =
     [
-        nameof(ProductionBatch.Auditor),
-        nameof(ProductionBatch.Supplier),
     ];
 }

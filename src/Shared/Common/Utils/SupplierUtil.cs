@@ -4,6 +4,6 @@ public static class SupplierUtil
 {
     public static string[] Includes { get; } =
     [
-        nameof(Supplier.SupplierType),
+        nameof(Supplier.SupplierProductTypes) + "." + nameof(SupplierProductType.ProductType),
     ];
 }

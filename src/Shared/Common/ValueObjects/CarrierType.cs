@@ -21,4 +21,13 @@ public sealed partial record CarrierType
     /// The display name of the carrier type.
     /// </summary>
     public string Name { get; }
+
+    private CarrierType(CarrierTypeCode code, string name)
+    {
+        Code = code;
+        Name = name;
+        _all.Add(this);
+    }
+
+    public static CarrierType GetCarrierType(CarrierTypeCode code) => _all.Single(x => x.Code == code);
 }

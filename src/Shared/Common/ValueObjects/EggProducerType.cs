@@ -12,4 +12,14 @@ public sealed partial record EggProducerType
     public EggProducerTypeCode Code { get; }
     public string Name { get; }
     public bool CanBeUsedInPackSpec { get; }
+
+    private EggProducerType(EggProducerTypeCode code, string name, bool canBeUsedInPackSpec)
+    {
+        Code = code;
+        Name = name;
+        CanBeUsedInPackSpec = canBeUsedInPackSpec;
+        _all.Add(this);
+    }
+
+    public static EggProducerType FromCode(EggProducerTypeCode code) => _all.Single(x => x.Code == code);
 }

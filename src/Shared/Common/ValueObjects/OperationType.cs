@@ -21,4 +21,14 @@ public sealed partial record OperationType
     public string Name { get; }
 
     public bool CanBeUsedInPackSpec { get; }
+
+    private OperationType(OperationTypeCode code, string name, bool canBeUsedInPackSpec)
+    {
+        Code = code;
+        Name = name;
+        CanBeUsedInPackSpec = canBeUsedInPackSpec;
+        _all.Add(this);
+    }
+
+    public static OperationType FromCode(OperationTypeCode code) => _all.Single(x => x.Code == code);
 }

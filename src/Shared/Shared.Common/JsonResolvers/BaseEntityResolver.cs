@@ -27,6 +27,13 @@ public sealed partial class BaseEntityResolver : DefaultJsonTypeInfoResolver
         return ti;
     }
 
+    private static IEnumerable<Type> GetConcreteDerivedTypes(Type baseType)
+    {
+        return AppDomain.CurrentDomain.GetAssemblies()
+            .SelectMany(SafeGetTypes)
+            .Where(t => t != null && t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && baseType.IsAssignableFrom(t));
+    }
+
     private static IEnumerable<Type> SafeGetTypes(Assembly a)
     {
         try

@@ -24,12 +24,6 @@ public class EggProducer
     public required Location Location { get; init; }
     public required Supplier Supplier { get => _supplier; init => _supplier = value; }
 
-    public EggProducerType EggProducerType => EggProducerTypeCode switch
-    {
-        EggProducerTypeCode.Organic => EggProducerType.Organic,
-        EggProducerTypeCode.CoopSupplier => EggProducerType.CoopSupplier,
-        EggProducerTypeCode.CagesSupplier => EggProducerType.CagesSupplier,
-        _ => EggProducerType.Unknown
-    };
+    public EggProducerType EggProducerType => EggProducerType.FromCode(EggProducerTypeCode);
 
 }

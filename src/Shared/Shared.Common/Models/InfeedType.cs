@@ -16,4 +16,10 @@ public partial class InfeedType
     public InfeedTypeCode Code => _code;
     public string Name => _name;
 
+    private InfeedType(InfeedTypeCode code, string name)
+    {
+        _code = code;
+        _name = name;
+    }
+
 }

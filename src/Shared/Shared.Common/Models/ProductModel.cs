@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Collections.Specialized;
 using Shared.Common.Entities;
 using Shared.Common.Enums;
@@ -12,6 +13,12 @@ public partial class ProductModel : BaseEntityModel<Product, ProductModel>, IFac
     private ObservableCollection<UOM> _availableUoms;
     private ObservableCollection<UOM> _availablePurchaseUoms;
     private ObservableCollection<UOM> _availableSalesUoms;
+    private readonly ObservableCollection<BOMModel> _boms;
+    private readonly ObservableCollection<ProductSupplierModel> _productSuppliers;
+    private readonly ObservableCollection<ProductUomModel> _productUoms;
+    private readonly ObservableCollection<ProductHandlingUnitTypeMappingModel> _productHandlingUnitTypeMappings;
+    private readonly ObservableCollection<PackSpecProductModel> _packSpecProducts;
+    private readonly ObservableCollection<ProductPackagingModel> _productPackagings;
 
     public Guid? Id { get; }
     public string Reference { get; set; }
@@ -161,6 +168,38 @@ public partial class ProductModel : BaseEntityModel<Product, ProductModel>, IFac
     public ReadOnlyObservableCollection<UOM> AvailableUoms { get; }
     public ReadOnlyObservableCollection<UOM> AvailablePurchaseUoms { get; }
     public ReadOnlyObservableCollection<UOM> AvailableSalesUoms { get; }
+
+    public ObservableCollection<BOMModel> BOMs => _boms;
+    public ObservableCollection<ProductSupplierModel> ProductSuppliers => _productSuppliers;
+    public ObservableCollection<ProductUomModel> ProductUoms => _productUoms;
+    public ObservableCollection<ProductHandlingUnitTypeMappingModel> ProductHandlingUnitTypeMappings => _productHandlingUnitTypeMappings;
+    public ObservableCollection<PackSpecProductModel> PackSpecProducts => _packSpecProducts;
+    public ObservableCollection<ProductPackagingModel> ProductPackagings => _productPackagings;
+
+    public static ProductModel Create(Product entity) => new(entity);
+
+    private void ProductUom_PropertyChanged(object? sender, PropertyChangedEventArgs e)
+    {
+        if (sender is not ProductUomModel uom)
+            return;
+
+        switch (e.PropertyName)
+        {
+            case nameof(ProductUomModel.UseInPurchase):
+                if (uom.UseInPurchase)
+                    _availablePurchaseUoms.Add(uom.UOM);
+                else
+                    _availablePurchaseUoms.Remove(uom.UOM);
+                break;
+
+            case nameof(ProductUomModel.UseInSales):
+                if (uom.UseInSales)
+                    _availableSalesUoms.Add(uom.UOM);
+                else
+                    _availableSalesUoms.Remove(uom.UOM);
+                break;
+        }
+    }
 
     private void ProductUoms_CollectionChanged(object s, NotifyCollectionChangedEventArgs e)
     {

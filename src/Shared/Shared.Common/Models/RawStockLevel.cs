@@ -29,5 +29,5 @@ public class RawStockLevelOld
     public decimal UOMFactor { get => _uomFactor; set => _uomFactor = value; }
     public required UOM BaseUOM { get => _baseUOM; set => _baseUOM = value; }
     public decimal BaseQuantity { get => _baseQuantity; set => _baseQuantity = value; }
-    public string Name => $"{Location.Name} {(HandlingUnit != null ? HandlingUnit.Code : "")}: {Product.Name} (Lote: {(Lot != null ? Lot.Number : "N/A")}, Qty: {Quantity} {BaseUOM.Name}{(BaseUOM != null && UOM != null && BaseUOM.Id != UOM.Id ? $" = {Quantity * UOMFactor} {UOM.Name}" : "")}";
+    public string Name => $"{Location.Name} {(HandlingUnit != null ? HandlingUnit.HandlingUnitIdentifier : "")}: {Product.Name} (Lote: {(Lot != null ? Lot.Code : "N/A")}, Qty: {Quantity} {BaseUOM.Name}{(BaseUOM != null && UOM != null && BaseUOM.Id != UOM.Id ? $" = {Quantity * UOMFactor} {UOM.Name}" : "")}";
 }

@@ -8,6 +8,7 @@ namespace Shared.Common.Models;
 
 public partial class SupplierModel : BaseEntityModel<Supplier, SupplierModel>, IFactory<Supplier, SupplierModel>
 {
+    private readonly ObservableCollection<SupplierLayingHouseModel> _supplierLayingHouses;
     private readonly ObservableCollection<SupplierProductType> _supplierProductTypes;
     public SupplierModel(Supplier supplier) : base(supplier)
     {
@@ -70,4 +71,7 @@ public partial class SupplierModel : BaseEntityModel<Supplier, SupplierModel>, I
     public Country Country { get; set; }
 
     public ObservableCollection<SupplierProductType> SupplierProductTypes => _supplierProductTypes;
+    public ObservableCollection<SupplierLayingHouseModel> SupplierLayingHouses => _supplierLayingHouses;
+
+    public static SupplierModel Create(Supplier entity) => new(entity);
 }

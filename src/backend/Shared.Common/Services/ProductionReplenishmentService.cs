@@ -56,9 +56,9 @@ public class ProductionReplenishmentService
         );
 
         var stock = stockLevels
-            .Where(sl => sl.Id.HasValue)
+            .Where(sl => sl.Product.Id.HasValue)
             .GroupBy(
-                sl => sl.Id!.Value,
+                sl => sl.Product.Id!.Value,
                 sl => sl)
             .ToDictionary(
                 g => g.Key,

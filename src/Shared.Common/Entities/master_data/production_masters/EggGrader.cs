@@ -1,4 +1,5 @@
 using Shared.Common;
+using Shared.Util;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -48,6 +49,13 @@ public class EggGrader : BaseDbEntity
     /// For example: T1-G1|T2-G1|T3-G2|T4-G2
     /// </summary>
     public string? TrackGroupLaneMappingStr { get; set; }
+
+    /// <summary>
+    /// Track -> lane groups, from <see cref="TrackGroupLaneMappingStr"/>.
+    /// </summary>
+    [NotMapped]
+    public Dictionary<int, List<int>> TrackLaneMappings =>
+        EggGraderUtil.GetTrackLaneMappings(NumTracks, EggGraderUtil.ParseTrackGroupLaneMappings(TrackGroupLaneMappingStr) ?? []);
 
     [ForeignKey("EggGraderType")]
     public Guid? EggGraderTypeId { get; set; }

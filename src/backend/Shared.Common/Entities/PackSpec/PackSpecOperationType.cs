@@ -11,7 +11,7 @@ public class PackSpecOperationType : BaseDbEntity
     public OperationTypeCode OperationTypeCode { get; set; }
 
     [NotMapped]
-    public OperationType OperationType => OperationType.GetById(OperationTypeCode);
+    public OperationType OperationType => OperationType.FromCode(OperationTypeCode);
 
     public PackSpec PackSpec { get; set; }
 }

@@ -1,4 +1,5 @@
 using Shared.Common.Enums;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Shared.Common.Entities
 {
@@ -50,5 +51,8 @@ namespace Shared.Common.Entities
     public Country? Country { get; set; }
     
     #endregion // Foreign Keys
+
+    [NotMapped]
+    public bool IsFiscalAddress => CustomerAddressTypeCode == CustomerAddressTypeCode.Fiscal;
   }
 }

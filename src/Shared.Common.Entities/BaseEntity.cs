@@ -1,0 +1,8 @@
+namespace Shared.Common.Entities;
+
+/// <summary>
+/// Root of every entity; the JSON polymorphism root of BaseEntityResolver.
+/// </summary>
+public abstract class BaseEntity
+{
+}

@@ -1,0 +1,5 @@
+namespace Shared.Common.Enums;
+
+public enum PackSpecMaterialType
+{
+}

@@ -1,0 +1,8 @@
+namespace Shared.Common.Interfaces;
+
+/// <summary>
+/// Marks an entity that allocates stock.
+/// </summary>
+public interface IAllocationEntity
+{
+}
