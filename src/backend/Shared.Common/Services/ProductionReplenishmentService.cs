@@ -12,6 +12,13 @@ public class ProductionReplenishmentService
     private readonly IProductService _productService;
     private readonly IProductTypeService _productTypeService;
 
+    public ProductionReplenishmentService(IInventoryService inventoryService, IProductService productService, IProductTypeService productTypeService)
+    {
+        _inventoryService = inventoryService;
+        _productService = productService;
+        _productTypeService = productTypeService;
+    }
+
     public async Task<bool> IsEnoughMaterialsAsync(ProductionRunModel productionRunModel, Guid? productionRunProductId = default, bool includeNextPackaging = false)
     {
         return (await CalculateReplenishmentsAsync(productionRunModel, productionRunProductId, includeNextPackaging)).All(e => e.Suffice);
