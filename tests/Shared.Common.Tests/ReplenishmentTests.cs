@@ -21,7 +21,7 @@ public class ReplenishmentTests
     private static readonly Product FreeRangeEgg = NewProduct("Ovo ar livre", RawEggType, FreeRange);
     private static readonly Product CageEgg = NewProduct("Ovo gaiola", RawEggType, Cage);
 
-    private static StockLevel Stock(Product product, decimal available) => new()
+    internal static StockLevel Stock(Product product, decimal available) => new()
     {
         Product = product,
         ProductPackaging = null,
