@@ -86,7 +86,7 @@ public sealed partial class MemoryServiceCache : IServiceCache, IDisposable
   /// <summary>
   /// Joins scope, operation, the includes sorted ordinally and the deleted flag, so that include order does not change the key.
   /// </summary>
-  public static string BuildCacheKey(string scope, string operation, string[]? includes, bool includeDeleted)
+  private static string BuildCacheKey(string scope, string operation, string[]? includes, bool includeDeleted)
   {
     var sortedIncludes = (includes ?? []).Order(StringComparer.Ordinal);
     return $"{scope}:{operation}:{string.Join(",", sortedIncludes)}:{includeDeleted}";

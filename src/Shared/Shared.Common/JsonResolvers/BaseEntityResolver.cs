@@ -31,7 +31,7 @@ public sealed partial class BaseEntityResolver : DefaultJsonTypeInfoResolver
     {
         return AppDomain.CurrentDomain.GetAssemblies()
             .SelectMany(SafeGetTypes)
-            .Where(t => t != null && t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && baseType.IsAssignableFrom(t));
+            .Where(t => t != null && t.IsClass && !t.IsAbstract && !t.IsGenericType && baseType.IsAssignableFrom(t));
     }
 
     private static IEnumerable<Type> SafeGetTypes(Assembly a)
