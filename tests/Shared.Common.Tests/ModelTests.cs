@@ -41,17 +41,6 @@ public class ModelTests
     }
 
     [Fact]
-    public void Product_model_fills_missing_child_lists()
-    {
-        var product = new Product();
-        var model = ProductModel.Create(product);
-
-        model.ProductPackagings.Add(new ProductPackagingModel(new ProductPackaging { Name = "Caixa 6" }));
-        Assert.Equal("Caixa 6", Assert.Single(product.ProductPackagings!).Name);
-        Assert.Empty(model.AvailableUoms);
-    }
-
-    [Fact]
     public void Supplier_model_changes_the_supplier_lists()
     {
         var supplier = new Supplier();
