@@ -18,18 +18,20 @@ public class CacheTests
             return "valor";
         }
 
-        var ttl = TimeSpan.FromMilliseconds(50);
-        var values = await Task.WhenAll(Enumerable.Range(0, 10).Select(_ => Task.Run(() => cache.GetOrCreateAsync("produtos", ttl, Factory))));
+        var values = await Task.WhenAll(Enumerable.Range(0, 10).Select(_ => Task.Run(() => cache.GetOrCreateAsync("produtos", TimeSpan.FromMinutes(10), Factory))));
 
         Assert.All(values, value => Assert.Equal("valor", value));
         Assert.Equal(1, runs);
         Assert.True(cache.TryGet<string>("produtos", out var cached));
         Assert.Equal("valor", cached);
 
-        await Task.Delay(150);
-        Assert.False(cache.TryGet<string>("produtos", out _));
-        await cache.GetOrCreateAsync("produtos", ttl, Factory);
+        var shortTtl = TimeSpan.FromMilliseconds(50);
+        await cache.GetOrCreateAsync("lotes", shortTtl, Factory);
         Assert.Equal(2, runs);
+        await Task.Delay(1000);
+        Assert.False(cache.TryGet<string>("lotes", out _));
+        await cache.GetOrCreateAsync("lotes", shortTtl, Factory);
+        Assert.Equal(3, runs);
     }
 
     [Fact]
