@@ -40,21 +40,34 @@ public class ModelTests
         Assert.Equal([Un], model.AvailableSalesUoms);
     }
 
+    private sealed class RefreshableSupplierModel(Supplier supplier) : SupplierModel(supplier)
+    {
+        public void Refresh() => SyncCollection(_entity.SupplierLayingHouses!, SupplierLayingHouses, null, null);
+    }
+
     [Fact]
     public void Supplier_model_changes_the_supplier_lists()
     {
-        var supplier = new Supplier();
-        var model = SupplierModel.Create(supplier);
+        var supplier = new Supplier { SupplierLayingHouses = [new SupplierLayingHouse { EggProducerCode = "1PT0001" }] };
+        var model = new RefreshableSupplierModel(supplier);
 
         var eggs = new SupplierProductType();
         model.SupplierProductTypes.Add(eggs);
         Assert.Same(eggs, Assert.Single(supplier.SupplierProductTypes!));
         model.SupplierProductTypes.Remove(eggs);
         Assert.Empty(supplier.SupplierProductTypes!);
+        model.SupplierProductTypes.Add(eggs);
+        model.SupplierProductTypes.Clear();
+        Assert.Empty(supplier.SupplierProductTypes!);
 
+        model.Refresh();
+        Assert.Single(model.SupplierLayingHouses);
         var layingHouse = new SupplierLayingHouse { EggProducerCode = "3PT1234" };
         model.SupplierLayingHouses.Add(SupplierLayingHouseModel.Create(layingHouse));
-        Assert.Same(layingHouse, Assert.Single(supplier.SupplierLayingHouses!));
+        Assert.Same(layingHouse, supplier.SupplierLayingHouses![1]);
+        Assert.Equal(2, supplier.SupplierLayingHouses.Count);
+        model.SupplierLayingHouses.Clear();
+        Assert.Empty(supplier.SupplierLayingHouses);
     }
 
     [Fact]

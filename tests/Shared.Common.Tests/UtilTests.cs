@@ -56,9 +56,10 @@ public class UtilTests
         var fromWarehouse = new Document { Id = Guid.NewGuid(), OriginLocationId = Guid.NewGuid(), DocumentLines = [Line(system.Id, 10)] };
         var expedition = new Document
         {
-            DocumentLines = [Line(system.Id, 10, orderA.DocumentLines[0].Id), Line(system.Id, 4, orderB.DocumentLines[0].Id), Line(system.Id, 3)]
+            DocumentLines = [Line(system.Id, 4, orderA.DocumentLines[0].Id), Line(system.Id, 4, orderB.DocumentLines[0].Id), Line(system.Id, 3)]
         };
-        var service = new FakeDocumentService(filter => filter!.DocumentTypeId == DocumentType.ECId ? [orderA, orderB, fromWarehouse] : [expedition]);
+        var restOfA = new Document { DocumentLines = [Line(system.Id, 6, orderA.DocumentLines[0].Id)] };
+        var service = new FakeDocumentService(filter => filter!.DocumentTypeId == DocumentType.ECId ? [orderA, orderB, fromWarehouse] : [expedition, restOfA]);
         var minDate = new DateTime(2026, 12, 1);
 
         var promised = await DocumentUtil.GetPromisedDocumentsAsync(minDate, service, system);

@@ -7,7 +7,7 @@ namespace Shared.Common.ValueObjects
         public IReadOnlySet<int> Tracks { get; init; } = new HashSet<int>();
         public IReadOnlySet<int> Lanes { get; init; } = new HashSet<int>();
 
-        public EggProductionSystem EggProductionSystem { get; }
-        public DateTime LayDate { get; }
+        public EggProductionSystem EggProductionSystem { get; init; }
+        public DateTime LayDate { get; init; }
     }
 }

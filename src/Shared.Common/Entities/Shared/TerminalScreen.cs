@@ -38,7 +38,7 @@ public class TerminalScreen : BaseDbEntity
     public static readonly Guid InternalMovementId = Guid.Parse("20b23022-182b-4296-a127-bfc7bc6f8f28");
     public static readonly Guid PackingMaterialTransportId = Guid.Parse("5911519f-2b12-4c32-ac03-43688ceaa364");
     public static readonly Guid ProductionId = Guid.Parse("7c6a18e5-3c9a-4b82-9f2b-7c5a9f2483cd");
-    public static readonly Guid ProductionByproductsId;
+    public static readonly Guid ProductionByproductsId = Guid.Parse("7b639b06-14b9-44a1-83c1-c19a66776def");
     public static readonly Guid ProductionConfirmationId = Guid.Parse("5c18b202-5eda-4c8b-bf05-5bc379454535");
     public static readonly Guid ProductionReplenishmentsId = Guid.Parse("9d4e2f8b-5c7a-4f3d-b8e1-8e7d4f5c3b2a");
     public static readonly Guid ShippingId = Guid.Parse("cf4eee46-42e6-492f-8042-20ae20f64d2e");

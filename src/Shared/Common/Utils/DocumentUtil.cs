@@ -162,8 +162,7 @@ public static class DocumentUtil
 
         foreach (var x in lines)
         {
-            var match = exLines.FirstOrDefault(y => y.Line.OriginDocumentLineId == x.Line.Id);
-            if (match != null)
+            foreach (var match in exLines.Where(y => y.Line.OriginDocumentLineId == x.Line.Id))
             {
                 x.Line.Quantity -= match.Line.Quantity;
             }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace Shared.Common.Models;
@@ -9,6 +10,7 @@ namespace Shared.Common.Models;
 public abstract class BaseEntityModel<TEntity, TModel> : ObservableObject
 {
     protected TEntity _entity;
+    private readonly Dictionary<object, NotifyCollectionChangedEventHandler> _syncHandlers = new();
 
     protected BaseEntityModel(TEntity entity)
     {
@@ -19,7 +21,9 @@ public abstract class BaseEntityModel<TEntity, TModel> : ObservableObject
 
     /// <summary>
     /// Fills <paramref name="models"/> from <paramref name="entities"/>, then adds to or removes from
-    /// <paramref name="entities"/> the entity of each model added to or removed from <paramref name="models"/>.
+    /// <paramref name="entities"/> the entity of each model added to or removed from <paramref name="models"/>,
+    /// and clears <paramref name="entities"/> when <paramref name="models"/> is cleared. A second call on the
+    /// same <paramref name="models"/> replaces the first.
     /// </summary>
     protected void SyncCollection<TChild, TChildModel>(
         List<TChild> entities,
@@ -28,14 +32,24 @@ public abstract class BaseEntityModel<TEntity, TModel> : ObservableObject
         Action<TChildModel>? onRemoved)
         where TChildModel : BaseEntityModel<TChild, TChildModel>, IFactory<TChild, TChildModel>
     {
+        if (_syncHandlers.Remove(models, out var previous))
+        {
+            models.CollectionChanged -= previous;
+        }
+
         models.Clear();
         foreach (var entity in entities)
         {
             models.Add(TChildModel.Create(entity));
         }
 
-        models.CollectionChanged += (_, e) =>
+        NotifyCollectionChangedEventHandler handler = (_, e) =>
         {
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                entities.Clear();
+            }
+
             foreach (TChildModel model in e.OldItems ?? Array.Empty<TChildModel>())
             {
                 entities.Remove(model.Entity);
@@ -48,5 +62,7 @@ public abstract class BaseEntityModel<TEntity, TModel> : ObservableObject
                 onAdded?.Invoke(model);
             }
         };
+        _syncHandlers[models] = handler;
+        models.CollectionChanged += handler;
     }
 }

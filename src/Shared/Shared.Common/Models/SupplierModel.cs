@@ -50,6 +50,11 @@ public partial class SupplierModel : BaseEntityModel<Supplier, SupplierModel>, I
                 _entity.SupplierProductTypes.Remove(category);
             }
         }
+
+        if (e.Action == NotifyCollectionChangedAction.Reset)
+        {
+            _entity.SupplierProductTypes.Clear();
+        }
     }
 
 
