@@ -11,7 +11,7 @@ public class Series : BaseDbEntity
     public string Code { get; set; } = string.Empty;
 
     [Required]
-    [MaxLength(100)]
+    [MaxLength(BaseDbEntity.MaxLengthName)]
     public string Name { get; set; } = string.Empty;
 
     public bool Active { get; set; }
