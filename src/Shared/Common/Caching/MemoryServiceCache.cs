@@ -49,9 +49,9 @@ public sealed partial class MemoryServiceCache : IServiceCache, IDisposable
     try
     {
       // re-check after acquiring the gate; a peer may have populated it
-      if (_cache.TryGetValue(key, out boxed) && boxed is T cached2)
+      if (_cache.TryGetValue(key, out boxed) && boxed is T cachedByPeer)
       {
-        return cached2;
+        return cachedByPeer;
       }
 
       var freshValue = await factory(ct).ConfigureAwait(false);

@@ -14,17 +14,17 @@ public class SerializableOrderCriterion
         Direction = direction;
     }
 
-    public static SerializableOrderCriterion FromOrderCriterion<TEntity>(OrderCriterion<TEntity> orderCriteria)
+    public static SerializableOrderCriterion FromOrderCriterion<TEntity>(OrderCriterion<TEntity> orderCriterion)
     {
-        var keySelector = orderCriteria.KeySelector;
-        var direction = orderCriteria.Direction;
+        var keySelector = orderCriterion.KeySelector;
+        var direction = orderCriterion.Direction;
 
         switch (keySelector.Body)
         {
             case UnaryExpression { Operand: MemberExpression member }:
                 return new SerializableOrderCriterion(member.Member.Name, direction);
-            case MemberExpression member2:
-                return new SerializableOrderCriterion(member2.Member.Name, direction);
+            case MemberExpression member:
+                return new SerializableOrderCriterion(member.Member.Name, direction);
         }
 
         throw new ArgumentException("Invalid expression form");

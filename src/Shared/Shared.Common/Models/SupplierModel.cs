@@ -20,9 +20,9 @@ public partial class SupplierModel : BaseEntityModel<Supplier, SupplierModel>, I
 
 
         SupplierProductTypes.Clear();
-        foreach (var category in _entity.SupplierProductTypes ?? new List<SupplierProductType>())
+        foreach (var supplierProductType in _entity.SupplierProductTypes ?? new List<SupplierProductType>())
         {
-            SupplierProductTypes.Add(category);
+            SupplierProductTypes.Add(supplierProductType);
         }
 
         SupplierProductTypes.CollectionChanged += SupplierProductTypes_CollectionChanged;
@@ -37,17 +37,17 @@ public partial class SupplierModel : BaseEntityModel<Supplier, SupplierModel>, I
 
         if (e.NewItems != null)
         {
-            foreach (SupplierProductType category in e.NewItems)
+            foreach (SupplierProductType supplierProductType in e.NewItems)
             {
-                _entity.SupplierProductTypes.Add(category);
+                _entity.SupplierProductTypes.Add(supplierProductType);
             }
         }
 
         if (e.OldItems != null)
         {
-            foreach (SupplierProductType category in e.OldItems)
+            foreach (SupplierProductType supplierProductType in e.OldItems)
             {
-                _entity.SupplierProductTypes.Remove(category);
+                _entity.SupplierProductTypes.Remove(supplierProductType);
             }
         }
 

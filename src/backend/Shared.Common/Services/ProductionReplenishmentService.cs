@@ -280,12 +280,12 @@ public class ProductionReplenishmentService
             foreach (var kvp in stock)
                 if (!ids.Contains(kvp.Key) && kvp.Value.Count != 0)
                 {
-                    var lot = kvp.Value.First().Product;
+                    var product = kvp.Value.First().Product;
 
                     var replenishmentModel = new ProductionReplenishmentModel
                     {
                         IsRequired = false,
-                        Product = lot,
+                        Product = product,
                         Quantity = 0,
                         Stock = kvp.Value.Sum(e => e.Available)
                     };
