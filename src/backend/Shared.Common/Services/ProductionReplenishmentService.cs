@@ -102,7 +102,7 @@ public class ProductionReplenishmentService
                     replenishmentModel = new ProductionReplenishmentModel
                     {
                         IsRequired = true,
-                        Product = product!,
+                        Product = product,
                         Quantity = 0,
                         Stock = 0
                     };
